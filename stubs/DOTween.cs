@@ -146,7 +146,7 @@ namespace DG.Tweening
                 float from = part.at + part.tween.delay, length = part.tween.Full;
                 if (from > high || from + length < low) continue;
                 part.tween.Goto(Math.Max(0, Math.Min(time - from, length)));
-                if (!part.done && time - from >= length) { part.done = true; part.tween.onComplete?.Invoke(); }
+                if (!part.done && time - from >= length - 0.0001f) { part.done = true; part.tween.onComplete?.Invoke(); }
             }
             lastTime = time;
         }

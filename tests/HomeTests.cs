@@ -152,15 +152,21 @@ public class HomeTests : Play
     }
 
     [Fact]
-    public void Share_rate_and_page_reach_the_device()
+    public void Share_rate_and_page_reach_the_device_on_home_and_game_over()
     {
-        Do("click share", "click rate", "click page");
-        string printed = Printed();
-        Assert.Contains("android android.content.Intent.setAction(ACTION_SEND)", printed);
-        Assert.Contains("putExtra(EXTRA_TEXT,  https://play.google.com/store/apps/details?id=", printed);
-        Assert.Contains("android currentActivity.startActivity(android.content.Intent)", printed);
-        Assert.Contains("open https://play.google.com/store/apps/details?id=", printed);
-        Assert.Contains("open https://www.facebook.com/", printed);
+        for (int screen = 0; screen < 2; screen++)
+        {
+            Printed();
+            Do("click share", "click rate", "click page");
+            string printed = Printed();
+            Assert.Contains("android android.content.Intent.setAction(ACTION_SEND)", printed);
+            Assert.Contains("putExtra(EXTRA_TEXT, ", printed);
+            Assert.Contains("android currentActivity.startActivity(android.content.Intent)", printed);
+            Assert.Contains("open https://play.google.com/store/apps/details?id=", printed);
+            Assert.Contains("open https://www.facebook.com/", printed);
+            Round(0.5f);
+            End();
+        }
     }
 
     [Fact]

@@ -49,6 +49,13 @@ public abstract class Play : IDisposable
         return text;
     }
 
+    /// <summary>Runs frames until the condition holds, for at most 20 seconds.</summary>
+    protected static void Until(Func<bool> condition)
+    {
+        for (int frame = 0; frame < 1000 && !condition(); frame++) Engine.Step();
+        Assert.True(condition());
+    }
+
     protected static void RestartProgram()
     {
         Assert.Empty(Engine.errors);
