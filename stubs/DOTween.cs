@@ -264,7 +264,7 @@ namespace DG.Tweening
         public static Tweener DOPunchRotation(this Transform t, Vector3 punch, float duration, int vibrato = 10, float elasticity = 1) =>
             Shaped(t.DORotate(t.eulerAngles, duration), (s, p) => s + Of(punch) * Swing(p, vibrato));
 
-        public static Tweener DOShakePosition(this Camera camera, float duration, float strength = 3, int vibrato = 10, float randomness = 90, bool snapping = false, bool fadeOut = true) =>
+        public static Tweener DOShakePosition(this Camera camera, float duration, float strength = 3, int vibrato = 10, float randomness = 90, bool snapping = false) =>
             Shaped(Position(camera.transform, default, duration), (s, p) =>
                 p >= 1 ? s : s + new V(UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-1f, 1f), 0, 0) * strength * (1 - p));
 
