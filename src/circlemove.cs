@@ -18,6 +18,7 @@ public class circlemove : MonoBehaviour {
 	public GameObject prefab ;
 	public ParticleSystem bursts;
 	float t;
+	bool released;
 	public Text scores;
 	string gameOver = "gameover";
 	public int scorer;
@@ -79,9 +80,10 @@ public class circlemove : MonoBehaviour {
 		}
 
 		// On release both targets collapse onto the ball's own position, so the Lerps above stop
-		// moving it.
-		if (Input.GetMouseButtonUp(0))
+		// moving it. The release is caught in Update, since a frame may run no physics step.
+		if (released)
 		{
+			 released = false;
 			 xwise = new Vector3(transform.position.x, transform.position.y , 0f);
 			 ywise = new Vector3(transform.position.x, transform.position.y,0f);
 			 gameObject.transform.DetachChildren();
@@ -90,6 +92,10 @@ public class circlemove : MonoBehaviour {
 		
 
 		
+	}
+
+	void Update () {
+		if (Input.GetMouseButtonUp(0)) released = true;
 	}
 
 	void OnTriggerEnter2D(Collider2D other) 
@@ -106,7 +112,7 @@ public class circlemove : MonoBehaviour {
 			vel = 0;
 			spawningobjects.cancelinvoke = true;
 
-			bgf.volume = Mathf.Lerp(bgf.volume, 0, Time.deltaTime*5);
+			bgf.DOFade(0, 1f);
 			Handheld.Vibrate();
 			hit.Play();
 

@@ -149,6 +149,7 @@ public class gameovercanvas : MonoBehaviour
     /// </summary>
     public void heartMinus()
     {
+        heartminus.GetComponent<Button>().interactable = false;
         valuepasser.instance.heartvalue = valuepasser.instance.heartvalue - valuepasser.instance.heartrequirednumb;
         totalHeartNumb = valuepasser.instance.heartvalue;
         totalHeartText.text = totalHeartNumb.ToString();

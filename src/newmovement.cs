@@ -112,9 +112,8 @@ public class newmovement : MonoBehaviour
                 }
                 spawningobjects.speed=0;
                 spawningobjects.cancelinvoke=true;
-                // This runs only once here, so the volume drops by the fraction deltaTime*5, about
-                // 8% at 60 fps.
-                bgf.volume = Mathf.Lerp (bgf.volume, 0.0f, Time.deltaTime*5);
+                // This runs only once here, so the music fades out over a second as a tween.
+                bgf.DOFade (0.0f, 1f);
                 if (valuepasser.instance.vib)
                 {
 
@@ -154,7 +153,7 @@ public class newmovement : MonoBehaviour
             }
             spawningobjects.speed=0;
             spawningobjects.cancelinvoke=true;
-            bgf.volume = Mathf.Lerp (bgf.volume, 0.0f, Time.deltaTime*5);
+            bgf.DOFade (0.0f, 1f);
             if (valuepasser.instance.vib)
             {
 

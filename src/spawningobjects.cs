@@ -168,10 +168,11 @@ public class spawningobjects : MonoBehaviour
     }
 
     /// <summary>
-    /// Any app pause counts as a loss and goes straight to game over.
+    /// Any app pause counts as a loss and goes straight to game over; a resume does nothing.
     /// </summary>
-    void OnApplicationPause()
+    void OnApplicationPause(bool pauseStatus)
     {
+        if (!pauseStatus) return;
         valuepasser.instance.Save();
         // Cycles adint 0, 1, 2, 0 each time the app pauses.
         if (valuepasser.instance.adint<2)

@@ -34,7 +34,7 @@ public class starscript : MonoBehaviour
         {
             // The checks test the score before this star is counted; several can match, e.g. at
             // 100 the 10, 50 and 100 achievements all step by one.
-            if (newmovement.nilscorestart%10==0 && Social.localUser.authenticated)
+            if (newmovement.nilscorestart > 0 && newmovement.nilscorestart%10==0 && Social.localUser.authenticated)
             {
                 PlayGamesPlatform.Instance.IncrementAchievement(
                     "ACHIEVEMENT_ID_HOOKED", 1, (bool success) =>
@@ -43,7 +43,7 @@ public class starscript : MonoBehaviour
                         Debug.Log("achievement_hooked" + success);
                     });
             }
-            if (newmovement.nilscorestart % 50 == 0 && Social.localUser.authenticated)
+            if (newmovement.nilscorestart > 0 && newmovement.nilscorestart % 50 == 0 && Social.localUser.authenticated)
             {
                 PlayGamesPlatform.Instance.IncrementAchievement(
                     "ACHIEVEMENT_ID_SEMIPRO_PLAYER", 1, (bool success) =>
@@ -52,7 +52,7 @@ public class starscript : MonoBehaviour
                         Debug.Log("achievement_semipro_player" + success);
                     });
             }
-            if (newmovement.nilscorestart % 75 == 0 && Social.localUser.authenticated)
+            if (newmovement.nilscorestart > 0 && newmovement.nilscorestart % 75 == 0 && Social.localUser.authenticated)
             {
                 PlayGamesPlatform.Instance.IncrementAchievement(
                     "ACHIEVEMENT_ID_PRO_PLAYER", 1, (bool success) =>
@@ -61,7 +61,7 @@ public class starscript : MonoBehaviour
                         Debug.Log("achievement_pro_player" + success);
                     });
             }
-            if (newmovement.nilscorestart % 100 == 0 && Social.localUser.authenticated)
+            if (newmovement.nilscorestart > 0 && newmovement.nilscorestart % 100 == 0 && Social.localUser.authenticated)
             {
                 PlayGamesPlatform.Instance.IncrementAchievement(
                     "ACHIEVEMENT_ID_ADDICTED", 1, (bool success) =>

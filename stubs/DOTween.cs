@@ -285,5 +285,8 @@ namespace DG.Tweening
 
         public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration) =>
             Fade(target, () => target.color, c => target.color = c, endValue, duration);
+
+        public static Tweener DOFade(this AudioSource target, float endValue, float duration) =>
+            DOTween.To(target, () => new V(target.volume, 0, 0, 0), v => target.volume = v.X, new V(endValue, 0, 0, 0), duration);
     }
 }

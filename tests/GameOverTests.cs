@@ -35,7 +35,7 @@ public class GameOverTests : Play
         Assert.Equal(("2", "2", "9", "-3"), (Get<Text>("score").text, Get<Text>("best").text, Get<Text>("hearts").text, Get<Text>("revivecost").text));
         Assert.True(Obj("prize").activeSelf);
         Assert.True(Get<Button>("revive").interactable);
-        Do("click revive", "wait 0.7");
+        Do("click revive", "click revive", "wait 0.7");
         Assert.Equal("gameover", Engine.scene);
         Do("wait 0.2");
         Assert.Equal(("lvl1", "2", 6), (Engine.scene, Get<Text>("score").text, Values.heartvalue));
