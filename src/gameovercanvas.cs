@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
-using System;
 
 public class gameovercanvas : MonoBehaviour
 {
@@ -26,8 +25,6 @@ public class gameovercanvas : MonoBehaviour
     public Text heartMinusText;
     public int totalHeartNumb;
     AsyncOperation starter;
-    static Action<bool> po;
-    static TweenCallback pp;
 
     /// <summary>
     /// The score is only reported if the player is already signed in; no sign-in is attempted here.
