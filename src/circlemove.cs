@@ -47,7 +47,7 @@ public class circlemove : MonoBehaviour {
 		
 		// Lerp factor per physics step. In FixedUpdate deltaTime is the fixed step, so with speed
 		// 5 and a 0.02 s step the ball closes 10% of the remaining gap each step.
-		var velocityx = speed * Time.deltaTime;
+		var step = speed * Time.deltaTime;
 		t += Time.deltaTime / 3;
 
 		// Past camera height 100 the climb rate is set to 3.5, overriding the vel value set in
@@ -70,13 +70,13 @@ public class circlemove : MonoBehaviour {
 
         if(Mathf.Abs(transform.position.x - xwise.x) >= 0.4f)
         {
-			transform.position = Vector3.Lerp(transform.position, xwise, velocityx );
+			transform.position = Vector3.Lerp(transform.position, xwise, step );
 
 		}
     
 		else if(Mathf.Abs(transform.position.x - xwise.x) < 0.4f) 
 		{
-			transform.position = Vector3.Lerp(transform.position, ywise, velocityx);
+			transform.position = Vector3.Lerp(transform.position, ywise, step);
 		}
 
 		// On release both targets collapse onto the ball's own position, so the Lerps above stop

@@ -9,7 +9,7 @@ public class newmovement : MonoBehaviour
 
     public float speed=0f;
     public static float vel;
-    private Vector3 wise;
+    private Vector3 target;
     public AudioSource hit;
     public AudioSource bgf;
     public AudioSource heartsfx;
@@ -72,21 +72,21 @@ public class newmovement : MonoBehaviour
 			// plane.
 			touchPosition.z = 0;
 
-			wise = new Vector2(touchPosition.x, touchPosition.y);
+			target = new Vector2(touchPosition.x, touchPosition.y);
 		// Began or Stationary snaps the piece straight to the finger. Moved eases it there with
 		// step = speed * deltaTime instead. With speed left at 0, step is 0 and the piece does not
 		// move during Moved.
 		if (touch.phase == TouchPhase.Began || touch.phase==TouchPhase.Stationary) 
 		{
             starter=true;
-            transform.position=wise;
+            transform.position=target;
 		}
 
 
             if (touch.phase ==TouchPhase.Moved)
             {
 				
-				transform.position=Vector3.Lerp (transform.position, wise, step);
+				transform.position=Vector3.Lerp (transform.position, target, step);
             }
             // Lifting the finger ends the round exactly as hitting an enemy does.
             if (touch.phase == TouchPhase.Ended)
@@ -229,9 +229,9 @@ public class newmovement : MonoBehaviour
             if (scorer % 250 == 0)
             {
                 heartmilestonePrefab.SetActive (true);
-                int ii = scorer / 250;
-                Debug.Log ("the i"+ii);
-                heartmilestonetext.text =ii.ToString();
+                int bonushearts = scorer / 250;
+                Debug.Log ("the i"+bonushearts);
+                heartmilestonetext.text =bonushearts.ToString();
                 if (valuepasser.instance.sound)
                 {
                     clap.Play();
@@ -245,9 +245,9 @@ public class newmovement : MonoBehaviour
                         heart.GetComponent<ParticleSystem>().Play();
                         // The bonus hearts are only credited when the fly-out tween completes,
                         // about 1.3 s after the milestone (0.3 + 0.5 + 0.5).
-                        heartnumb=heartnumb+ii;
+                        heartnumb=heartnumb+bonushearts;
                         hearttext.text=heartnumb.ToString();
-                        valuepasser.instance.heartvalue=valuepasser.instance.heartvalue+ii;
+                        valuepasser.instance.heartvalue=valuepasser.instance.heartvalue+bonushearts;
                         heartmilestonePrefab.SetActive(false);
                         // A zero-length move back to the origin, so the next milestone pops up
                         // from the same spot.
