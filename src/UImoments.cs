@@ -280,7 +280,7 @@ public class UImoments : MonoBehaviour {
 			itemPanel.SetActive (true);
 			buttonclicked =GameObject.Find (valuepasser.instance.itemname);
 			glowUI.transform.SetParent (buttonclicked.transform);
-			glowUI.GetComponent<RectTransform> ().localPosition =Vector3.zero+Vector3.zero;
+			glowUI.GetComponent<RectTransform> ().localPosition =Vector3.zero;
 
 	}
 	public void settingPanelActivate(){
