@@ -51,7 +51,7 @@ public static class Program
                     return;
                 case "show" when words.Length == 1:
                     Console.WriteLine("scene " + Engine.scene);
-                    foreach (var text in Engine.Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Text>()).Where(t => t != null))
+                    foreach (var text in Engine.Active.Select(g => g.GetComponent<Text>()).Where(t => t != null))
                         Console.WriteLine("  " + text.name + ": " + text.text);
                     return;
                 case "show":
